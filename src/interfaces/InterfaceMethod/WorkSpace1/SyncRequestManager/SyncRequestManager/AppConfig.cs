@@ -1,4 +1,3 @@
-using Vds.Query;
 using System.Xml.XPath;
 
 namespace SyncRequestManager
