@@ -1675,6 +1675,7 @@ namespace SyncRequestManager
             PublishChangesRequestControlArea pubchangeReqCtrlAr;
             PublishChangesReturn pubChangeReturn;
             UnpublishChangesRequestType unPubChangesReq = null;
+            UnpublishChangesRequestControlArea unPubChangesReqCtrlAr;
             sErrorMsg = "";
             UnpublishChangesReturn unPubChgReturn;
             SelectionType selectionObj;
@@ -1696,6 +1697,7 @@ namespace SyncRequestManager
                 pubChangesRequestType = new PublishChangesRequestType();
                 pubChangeReturn = new PublishChangesReturn();
                 unPubChangesReq = new UnpublishChangesRequestType();
+                unPubChangesReqCtrlAr = new UnpublishChangesRequestControlArea();
                 unPubChgReturn = new UnpublishChangesReturn();
                 selectionObj = new SelectionType();
                 filterObj = new FilterType();
@@ -1725,6 +1727,11 @@ namespace SyncRequestManager
                     pubchangeReqCtrlAr.setSelectionType(selectionObj);
                     pubChangesRequestType.setPublishChangesRequestControlArea(pubchangeReqCtrlAr);
 
+                }
+                else if (oSyncmethod == SyncMethods.UNSUBSCRIBE)
+                {
+                    unPubChangesReqCtrlAr.setDestination(sClientBC);
+                    unPubChangesReq.setUnpublishChangesRequestControlArea(unPubChangesReqCtrlAr);
                 }
 
               

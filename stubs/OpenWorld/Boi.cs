@@ -217,11 +217,33 @@ public class PublishChangesRequestType
     }
 }
 
-public class UnpublishChangesRequestType
+public class UnpublishChangesRequestControlArea
 {
+    private string sDestination = "";
+
+    public void setDestination(string sDestinationName)
+    {
+        sDestination = sDestinationName;
+    }
+
     public override string ToString()
     {
-        return "";
+        return "destination=" + sDestination;
+    }
+}
+
+public class UnpublishChangesRequestType
+{
+    private UnpublishChangesRequestControlArea oControlArea;
+
+    public void setUnpublishChangesRequestControlArea(UnpublishChangesRequestControlArea oArea)
+    {
+        oControlArea = oArea;
+    }
+
+    public override string ToString()
+    {
+        return oControlArea == null ? "" : oControlArea.ToString();
     }
 }
 

@@ -110,6 +110,20 @@ namespace SyncRequestManager.Tests
             Assert.Contains("Data source name not found", sError);
         }
 
+        [Fact]
+        public void InitalizeWithoutDsnFailsAndLogsTheMissingArgument()
+        {
+            string sLogFile = sLogPath + "\\BDERequestLog_.log";
+            File.Delete(sLogFile);
+            Hashtable oArgs = Arguments("BSTUDIO");
+            oArgs.Remove("dsn");
+            string sError = "";
+
+            Assert.False(General.Initalize(oArgs, ref sError));
+
+            Assert.Contains("Error in GetArgementValue() at Getting Argument Value for dsn ", File.ReadAllText(sLogFile));
+        }
+
         [Theory]
         [InlineData(SyncMethods.SUBSCRIBE_LIST, "SubscribeList", "False", "Publish List")]
         [InlineData(SyncMethods.SUBSCRIBE_EVENT, "SubscribeEvent", "True", "Publish Changes")]
@@ -132,7 +146,7 @@ namespace SyncRequestManager.Tests
             + "selection=orderNumber,lineNumber filter=(orderStatus ne closed and orderStatus ne costed)", "Publish List")]
         [InlineData(SyncMethods.SUBSCRIBE_EVENT, "PublishChanges ServiceOrder bus=erpbus destination=BSS_SO selection=orderNumber,lineNumber",
             "Publish Changes")]
-        [InlineData(SyncMethods.UNSUBSCRIBE, "UnpublishChanges ServiceOrder bus=erpbus", "UnPublish Changes")]
+        [InlineData(SyncMethods.UNSUBSCRIBE, "UnpublishChanges ServiceOrder bus=erpbus destination=BSS_SO", "UnPublish Changes")]
         public void BolborSendsTheRequestForTheTable(SyncMethods oMethod, string sRequest, string sLabel)
         {
             string sInformation;

@@ -110,7 +110,7 @@ namespace SyncRequestManager
 			{
 				StreamWriter oLog;
 				String sFile;
-				sFile = sLogPath + "\\BDERequestLog_" + GetArgumentValue("dsn")  + ".log";
+				sFile = sLogPath + "\\BDERequestLog_" + oCollArgs["dsn"]  + ".log";
 				oLog = new StreamWriter(sFile, true);
 				oLog.WriteLine(DateTime.Now + " " + sMsg);
 				oLog.Close();
