@@ -252,7 +252,6 @@ namespace SyncRequestManager
 			DataRow[] oRow;
 
 			string sProc = "";
-			string sXMLTag = "";
 			string sSelectAttribute = "";
 
 			try

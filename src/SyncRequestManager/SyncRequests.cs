@@ -516,8 +516,6 @@ namespace SyncRequestManager
 
         private bool ExecuteSyncMethod(string sBDEName,BdeManager oManager,SyncMethods oSyncmethod,IPublishControl oPublishCtrl)
         {
-            string strMethod="";
-            strMethod = "Executing sync method for BDE " + sBDEName;
             switch (sBDEName.ToUpper())
             {
                 case "ADDRESS_V3":
@@ -1224,7 +1222,6 @@ namespace SyncRequestManager
             IBdeFilterExpression bdeFiltereExp4 = null;
             IBdeFilterExpression bdeFiltereExp5 = null;
             IBdeFilterExpression bdeFiltereExp6 = null;
-            IBdeFilterExpression bdeFiltereExp7 = null;
             IBdeFilterExpression bdeFiltereExp8 = null;
             IBdeFilterExpression bdeFiltereExp9 = null;
             IBdeFilterExpression bdeFiltereExp10 = null;
@@ -1597,7 +1594,6 @@ namespace SyncRequestManager
             {
 
                 strfun = "Getting filterflag Value for ServiceOrders";
-                drowarr = new DataRow[10];
                 drowarr = General.oDataSet.Tables["tstables"].Select("tableid = " + 212);
                 filterValue =int.Parse(drowarr[0]["filterflag"].ToString());
                 
@@ -1618,7 +1614,6 @@ namespace SyncRequestManager
             {
 
                 strfun = "Getting filterflag Value for ServiceOrders";
-                drowarr = new DataRow[10];
                 drowarr = General.oDataSet.Tables["tstables"].Select("tableid = " + General.GetArgumentValue("tableid"));
                 batchSize = int.Parse(drowarr[0]["batchsize"].ToString());
 
@@ -1669,21 +1664,17 @@ namespace SyncRequestManager
         {
             BusinessObjectManager BdeManagerObj;
             PublishListRequestControlArea pubReqCtrlAr ;
-            PublishListReturn pubListReturn ;
             PublishListRequestType pubListRequestType = null;
             PublishChangesRequestType pubChangesRequestType = null;
             PublishChangesRequestControlArea pubchangeReqCtrlAr;
-            PublishChangesReturn pubChangeReturn;
             UnpublishChangesRequestType unPubChangesReq = null;
             UnpublishChangesRequestControlArea unPubChangesReqCtrlAr;
             sErrorMsg = "";
-            UnpublishChangesReturn unPubChgReturn;
             SelectionType selectionObj;
             FilterType filterObj;
             Exception ex = null;
             string strfun = "enter Function call SyncBOLBORBDE()";
 
-            ex = null;
             bool sRetVal = false;
 
             try
@@ -1691,16 +1682,12 @@ namespace SyncRequestManager
 
                 
                 pubReqCtrlAr = new PublishListRequestControlArea();
-                pubListReturn = new PublishListReturn();
                 pubListRequestType = new PublishListRequestType();
                 pubchangeReqCtrlAr = new PublishChangesRequestControlArea();
                 pubChangesRequestType = new PublishChangesRequestType();
-                pubChangeReturn = new PublishChangesReturn();
                 unPubChangesReq = new UnpublishChangesRequestType();
                 unPubChangesReqCtrlAr = new UnpublishChangesRequestControlArea();
-                unPubChgReturn = new UnpublishChangesReturn();
                 selectionObj = new SelectionType();
-                filterObj = new FilterType();
                 BdeManagerObj = GetBDEManagerBOLBOR(sBDEName);
 
                 filterObj = GetFilterForBOLBORBDE(sBDEName);
@@ -1779,14 +1766,12 @@ namespace SyncRequestManager
 
         private bool ExecuteSyncMethodForBOLBOR(string sBDEName, BusinessObjectManager oManager, SyncMethods oSyncmethod, PublishListRequestType oPublishListReq, PublishChangesRequestType oPublishChangesReq, UnpublishChangesRequestType oUnPublishReq , ref string sError)
         {
-            string strMethod = "";
             PublishListReturn publishListRet=null;
             PublishChangesReturn publishChngRet=null;
             UnpublishChangesReturn unPublishChngRet=null;
             MessageType msgTypeObj=null;
             bool sMessage = true;
             sError = "";
-            strMethod = "Executing sync method (" + oSyncmethod.ToString() +"for BDE " + sBDEName;
 
             switch (sBDEName.ToUpper())
             {
