@@ -114,7 +114,7 @@ namespace SyncRequestManager
             BdeToolkit toolkitObj;
 
             BdeManager BdeManagerObj = null;
-            bool sRetVal = false;
+            bool bRetVal = false;
             Exception ex = null;
             string strfun = "";
 
@@ -152,15 +152,15 @@ namespace SyncRequestManager
                 BdeManagerObj.SetSelection(selectionObj);
 
                 strfun = "Calling the ExecuteSyncMethod() method for BDE " + sBDEName;
-                sRetVal = ExecuteSyncMethod(sBDEName, BdeManagerObj, oSyncmethod, publishCtrl);
+                bRetVal = ExecuteSyncMethod(sBDEName, BdeManagerObj, oSyncmethod, publishCtrl);
 
-                return sRetVal;
+                return bRetVal;
             }
             catch (BdeCommunicationException ex1)
             {
                 sErrorMsg = "BDE communication Error occured. check if the server bus component is running properly.";
                 ex = ex1;
-                return sRetVal;
+                return bRetVal;
             }
             catch (BdeResultException ex2)
             {
@@ -189,19 +189,19 @@ namespace SyncRequestManager
                 }
 
                 ex = new Exception(sExceptionMsg);
-                return sRetVal;
+                return bRetVal;
             }
             catch (BdeException ex3)
             {
                 sErrorMsg = "Unexpected BDE Error occured.";
                 ex = ex3;
-                return sRetVal;
+                return bRetVal;
             }
             catch (Exception ex4)
             {
                 sErrorMsg = "unexpected error occured.";
                 ex = ex4;
-                return sRetVal;
+                return bRetVal;
             }
             finally
             {
@@ -1675,7 +1675,7 @@ namespace SyncRequestManager
             Exception ex = null;
             string strfun = "enter Function call SyncBOLBORBDE()";
 
-            bool sRetVal = false;
+            bool bRetVal = false;
 
             try
             {
@@ -1724,35 +1724,35 @@ namespace SyncRequestManager
               
                 strfun = "ControlArea SET";
 
-                sRetVal = ExecuteSyncMethodForBOLBOR(sBDEName, BdeManagerObj, oSyncmethod, pubListRequestType, pubChangesRequestType, unPubChangesReq, ref sErrorMsg);
+                bRetVal = ExecuteSyncMethodForBOLBOR(sBDEName, BdeManagerObj, oSyncmethod, pubListRequestType, pubChangesRequestType, unPubChangesReq, ref sErrorMsg);
 
-                return sRetVal;
+                return bRetVal;
             }
             catch (BdeCommunicationException ex1)
             {
                 sErrorMsg = "BDE communication Error occured. check if the server bus component is running properly.";
                 ex = ex1;
-                return sRetVal;
+                return bRetVal;
             }
             
             catch (BdeException ex2)
             {
                 sErrorMsg = "unexpected BDE Error occured. ";
                 ex = ex2;
-                return sRetVal;
+                return bRetVal;
             }
             catch (BoiException ex3)
             {
                 sErrorMsg = "Communication Error occured. check if the server bus component is running properly.";
                 ex = ex3;
-                return sRetVal;
+                return bRetVal;
             }
          
             catch (Exception ex5)
             {
                 sErrorMsg = "unexpected BDE Error occured.";
                 ex = ex5;
-                return sRetVal;
+                return bRetVal;
             }
             finally
             {
@@ -1770,7 +1770,7 @@ namespace SyncRequestManager
             PublishChangesReturn publishChngRet=null;
             UnpublishChangesReturn unPublishChngRet=null;
             MessageType msgTypeObj=null;
-            bool sMessage = true;
+            bool bRetVal = true;
             sError = "";
 
             switch (sBDEName.ToUpper())
@@ -2417,7 +2417,7 @@ namespace SyncRequestManager
                     {
                         msgTypeObj = publishListRet.getMessageType();
                         sError = msgTypeObj.getMessageText();
-                        sMessage = false;
+                        bRetVal = false;
                     }
                     break;
                 case SyncMethods.SUBSCRIBE_EVENT:
@@ -2425,7 +2425,7 @@ namespace SyncRequestManager
                     {
                         msgTypeObj = publishChngRet.getMessageType();
                         sError = msgTypeObj.getMessageText();
-                        sMessage = false;
+                        bRetVal = false;
                     }
                     break;
                 case SyncMethods.UNSUBSCRIBE:
@@ -2433,12 +2433,12 @@ namespace SyncRequestManager
                     {
                         msgTypeObj = unPublishChngRet.getMessageType();
                         sError = msgTypeObj.getMessageText();
-                        sMessage = false;
+                        bRetVal = false;
                     }
                     break;
             }
 
-            return sMessage;
+            return bRetVal;
         }
     }
 }
